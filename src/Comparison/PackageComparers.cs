@@ -17,7 +17,6 @@ using Microsoft.FSharp.Control;
 
 using Microsoft.FSharp.Core;
 
-using Microsoft.FSharp.Core.OptimizedClosures;
 
 using Microsoft.FSharp.Linq.RuntimeHelpers;
 

@@ -1,0 +1,91 @@
+using System;
+using System.Collections;
+using System.Diagnostics;
+using Microsoft.FSharp.Collections;
+using Microsoft.FSharp.Core;
+using Comparison;
+
+namespace NORMETO.TeltaLin.SDK.Strategies
+{
+    /// <summary>
+    /// Package record of an instrument, version 0.6: the numbers ql and qm and the optional list
+    /// qn. Ordering goes through PackageComparers; hash and equality are written here.
+    /// </summary>
+    [Serializable]
+    public sealed class InstrumentPkg_v06 : IEquatable<InstrumentPkg_v06>, IStructuralEquatable, IComparable<InstrumentPkg_v06>, IComparable, IStructuralComparable
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        internal double ql;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        internal double qm;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        internal FSharpOption<FSharpList<int>> qn;
+
+        public InstrumentPkg_v06(double ql, double qm, FSharpOption<FSharpList<int>> qn)
+        {
+            this.ql = ql;
+            this.qm = qm;
+            this.qn = qn;
+        }
+        public Int32 CompareTo(InstrumentPkg_v06 obj)
+        {
+            if (this == null)
+                return obj == null ? 0 : -1;
+            if (obj == null)
+                return 1;
+            return PackageComparers.CompareInstrumentPkg(this, obj, null);
+        }
+        public Int32 CompareTo(Object obj)
+        {
+            // Throws InvalidCastException if obj is not an InstrumentPkg_v06.
+            return this.CompareTo((InstrumentPkg_v06)obj);
+        }
+        public Int32 CompareTo(Object obj, IComparer comp)
+        {
+            InstrumentPkg_v06 instrumentPkg = (InstrumentPkg_v06)obj;
+            if (this == null)
+                return instrumentPkg == null ? 0 : -1;
+            if (instrumentPkg == null)
+                return 1;
+            return PackageComparers.CompareInstrumentPkgWithComparer(comp, this, instrumentPkg, null);
+        }
+        public Int32 GetHashCode(IEqualityComparer comp)
+        {
+            if (this == null)
+                return 0;
+            int hash = 0;
+            hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<FSharpList<int>>>(comp, this.qn) + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<double>(comp, this.qm) + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<double>(comp, this.ql) + ((hash << 6) + (hash >> 2)));
+            return hash;
+        }
+        public override sealed Int32 GetHashCode()
+        {
+            return this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
+        }
+        public Boolean Equals(Object obj, IEqualityComparer comp)
+        {
+            if (this == null)
+                return obj == null;
+            // Plain == on ql and qm: a NaN never matches here.
+            InstrumentPkg_v06 that = obj as InstrumentPkg_v06;
+            return that != null && this.ql == that.ql && this.qm == that.qm
+                && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<FSharpList<int>>>(comp, this.qn, that.qn);
+        }
+        public Boolean Equals(InstrumentPkg_v06 obj)
+        {
+            if (this == null)
+                return obj == null;
+            // Two NaNs in the same number field count as equal here.
+            return obj != null
+                && ((this.ql != this.ql && obj.ql != obj.ql) || this.ql == obj.ql)
+                && ((this.qm != this.qm && obj.qm != obj.qm) || this.qm == obj.qm)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<FSharpList<int>>>(this.qn, obj.qn);
+        }
+        public override sealed Boolean Equals(Object obj)
+        {
+            InstrumentPkg_v06 instrumentPkg = obj as InstrumentPkg_v06;
+            return instrumentPkg != null && this.Equals(instrumentPkg);
+        }
+    }
+}
