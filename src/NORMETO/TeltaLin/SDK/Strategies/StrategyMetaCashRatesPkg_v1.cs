@@ -61,116 +61,27 @@ namespace NORMETO.TeltaLin.SDK.Strategies
                 return 1;
             // Fields in order og to oo; the first that differs decides. Only a NaN on one side
             // reaches comp.
-            double localValue;
-            double second;
-            int index;
-            localValue = this.og;
-            second = cashRates.og;
-            if (localValue < second)
-                index = -1;
-            else if (localValue > second)
-                index = 1;
-            else if (localValue == second)
-                index = 0;
-            else
-                index = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comp, localValue, second);
-            if (index < 0)
-                return index;
-            if (index > 0)
-                return index;
-            localValue = this.oh;
-            second = cashRates.oh;
-            if (localValue < second)
-                index = -1;
-            else if (localValue > second)
-                index = 1;
-            else if (localValue == second)
-                index = 0;
-            else
-                index = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comp, localValue, second);
-            if (index < 0)
-                return index;
-            if (index > 0)
-                return index;
-            localValue = this.oi;
-            second = cashRates.oi;
-            if (localValue < second)
-                index = -1;
-            else if (localValue > second)
-                index = 1;
-            else if (localValue == second)
-                index = 0;
-            else
-                index = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comp, localValue, second);
-            if (index < 0)
-                return index;
-            if (index > 0)
-                return index;
-            localValue = this.oj;
-            second = cashRates.oj;
-            if (localValue < second)
-                index = -1;
-            else if (localValue > second)
-                index = 1;
-            else if (localValue == second)
-                index = 0;
-            else
-                index = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comp, localValue, second);
-            if (index < 0)
-                return index;
-            if (index > 0)
-                return index;
-            localValue = this.ok;
-            second = cashRates.ok;
-            if (localValue < second)
-                index = -1;
-            else if (localValue > second)
-                index = 1;
-            else if (localValue == second)
-                index = 0;
-            else
-                index = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comp, localValue, second);
-            if (index < 0)
-                return index;
-            if (index > 0)
-                return index;
-            localValue = this.ol;
-            second = cashRates.ol;
-            if (localValue < second)
-                index = -1;
-            else if (localValue > second)
-                index = 1;
-            else if (localValue == second)
-                index = 0;
-            else
-                index = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comp, localValue, second);
-            if (index < 0)
-                return index;
-            if (index > 0)
-                return index;
-            localValue = this.om;
-            second = cashRates.om;
-            if (localValue < second)
-                index = -1;
-            else if (localValue > second)
-                index = 1;
-            else if (localValue == second)
-                index = 0;
-            else
-                index = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comp, localValue, second);
-            if (index < 0)
-                return index;
-            if (index > 0)
-                return index;
-            localValue = this.oo;
-            second = cashRates.oo;
-            if (localValue < second)
-                return -1;
-            if (localValue > second)
-                return 1;
-            if (localValue == second)
-                return 0;
-            return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comp, localValue, second);
+            double[] values = { this.og, this.oh, this.oi, this.oj, this.ok, this.ol, this.om, this.oo };
+            double[] others = { cashRates.og, cashRates.oh, cashRates.oi, cashRates.oj, cashRates.ok, cashRates.ol, cashRates.om, cashRates.oo };
+            for (int i = 0; i < values.Length; i++)
+            {
+                double localValue = values[i];
+                double second = others[i];
+                int index;
+                if (localValue < second)
+                    index = -1;
+                else if (localValue > second)
+                    index = 1;
+                else if (localValue == second)
+                    index = 0;
+                else
+                    index = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comp, localValue, second);
+                if (index < 0)
+                    return index;
+                if (index > 0)
+                    return index;
+            }
+            return 0;
         }
         public Int32 GetHashCode(IEqualityComparer comp)
         {
