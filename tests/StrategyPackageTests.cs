@@ -125,6 +125,9 @@ namespace NORMETO.TeltaLin.SDK.Tests
             RecordAssert.NaNEqualOnlyUnderTypedEquals(Instrument(qm: double.NaN), Instrument(qm: double.NaN));
             RecordAssert.NaNEqualOnlyUnderTypedEquals(CashRates(oo: double.NaN), CashRates(oo: double.NaN));
             RecordAssert.NaNEqualOnlyUnderTypedEquals(Risk(ow: double.NaN), Risk(ow: double.NaN));
+            // Inside a meta package's cash rates or risk figures, Equals(T) keeps the parts' NaN rule.
+            RecordAssert.NaNEqualOnlyUnderTypedEquals(Meta(cashOo: double.NaN), Meta(cashOo: double.NaN));
+            RecordAssert.NaNEqualOnlyUnderTypedEquals(Meta(riskOz: double.NaN), Meta(riskOz: double.NaN));
         }
     }
 }

@@ -73,9 +73,8 @@ namespace NORMETO.TeltaLin.SDK.Strategies
         {
             if (this == null)
                 return obj == null;
-            return obj != null
-                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<StrategyMetaCashRatesPkg_v1>(this.cashRates, obj.cashRates)
-                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<StrategyMetaRiskPkg_v1>(this.risk, obj.risk);
+            // Each part's own Equals(T), so two NaNs in the same field of a part count as equal.
+            return obj != null && Object.Equals(this.cashRates, obj.cashRates) && Object.Equals(this.risk, obj.risk);
         }
         public override sealed Boolean Equals(Object obj)
         {
