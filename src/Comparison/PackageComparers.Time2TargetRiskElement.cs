@@ -9,11 +9,12 @@ internal static partial class PackageComparers
 {
     /// <summary>
     /// Orders Time2TargetRiskElement after StartValue under the default generic comparer. It is
-    /// aab with that comparer: the same fields in the same order, and the same NaN fallback.
+    /// CompareTime2TargetRiskElementWithComparer with that comparer: the same fields in the same
+    /// order, and the same NaN fallback.
     /// </summary>
-    internal static int zz(Time2TargetRiskElement @this, Time2TargetRiskElement obj, int n, Unit unitVar)
+    internal static int CompareTime2TargetRiskElement(Time2TargetRiskElement @this, Time2TargetRiskElement obj, int n, Unit unitVar)
     {
-        return aab(LanguagePrimitives.GenericComparer, @this, obj, n, null);
+        return CompareTime2TargetRiskElementWithComparer(LanguagePrimitives.GenericComparer, @this, obj, n, null);
     }
 
     /// <summary>
@@ -21,7 +22,7 @@ internal static partial class PackageComparers
     /// DrawdownValue, DrawdownDate, RealizedReturn, TargetDate, LastDate and Found decide, in that
     /// order. comp orders the dates and the NaN cases of the values; Found sorts false first.
     /// </summary>
-    internal static int aab(IComparer comp, Time2TargetRiskElement @this, Time2TargetRiskElement obj, int n, Unit unitVar)
+    internal static int CompareTime2TargetRiskElementWithComparer(IComparer comp, Time2TargetRiskElement @this, Time2TargetRiskElement obj, int n, Unit unitVar)
     {
         if (n > 0)
             return n;
@@ -86,7 +87,7 @@ internal static partial class PackageComparers
     /// Folds all eight fields, Found first and StartValue last, with the same step as the other
     /// package hashes. Found counts as 1 or 0; the rest hash through comp.
     /// </summary>
-    internal static int aac(IEqualityComparer comp, Time2TargetRiskElement @this, Unit unitVar)
+    internal static int HashTime2TargetRiskElementWithComparer(IEqualityComparer comp, Time2TargetRiskElement @this, Unit unitVar)
     {
         int hash = 0;
         hash = -1640531527 + ((@this.FoundStorage ? 1 : 0) + ((hash << 6) + (hash >> 2)));
@@ -105,7 +106,7 @@ internal static partial class PackageComparers
     /// so a NaN never matches, not even another NaN; the dates go through comp. A null obj, or one
     /// of another type, gives false.
     /// </summary>
-    internal static bool aad(Time2TargetRiskElement @this, object obj, IEqualityComparer comp, Unit unitVar)
+    internal static bool Time2TargetRiskElementEqualsWithComparer(Time2TargetRiskElement @this, object obj, IEqualityComparer comp, Unit unitVar)
     {
         Time2TargetRiskElement that = obj as Time2TargetRiskElement;
         return that != null
@@ -123,7 +124,7 @@ internal static partial class PackageComparers
     /// The seven fields after StartValue, for Equals(Time2TargetRiskElement). Two NaNs in the
     /// same value field count as equal. obj must not be null.
     /// </summary>
-    internal static bool aae(Time2TargetRiskElement @this, Time2TargetRiskElement obj, Unit unitVar)
+    internal static bool Time2TargetRiskElementEquals(Time2TargetRiskElement @this, Time2TargetRiskElement obj, Unit unitVar)
     {
         if (!LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<DateTime>(@this.StartDateStorage, obj.StartDateStorage))
             return false;

@@ -167,8 +167,8 @@ namespace NORMETO.TeltaLin.SDK.Strategies
                 }
                 num2 = num3;
                 // A negative StartValue result is final. Zero or positive is handed on to
-                // PackageComparers.zz together with that result.
-                num = num2 < 0 ? num2 : PackageComparers.zz(this, obj, num2, null);
+                // PackageComparers.CompareTime2TargetRiskElement together with that result.
+                num = num2 < 0 ? num2 : PackageComparers.CompareTime2TargetRiskElement(this, obj, num2, null);
             }
             return num;
         }
@@ -216,7 +216,7 @@ namespace NORMETO.TeltaLin.SDK.Strategies
                 int num5 = num4;
                 // Only a negative result returns early, the same rule as in
                 // CompareTo(Time2TargetRiskElement).
-                num = num5 < 0 ? num5 : PackageComparers.aab(comp, this, time2TargetRiskElement, num5, null);
+                num = num5 < 0 ? num5 : PackageComparers.CompareTime2TargetRiskElementWithComparer(comp, this, time2TargetRiskElement, num5, null);
             }
             return num;
         }
@@ -229,7 +229,7 @@ namespace NORMETO.TeltaLin.SDK.Strategies
             }
             else
             {
-                result = PackageComparers.aac(comp, this, null);
+                result = PackageComparers.HashTime2TargetRiskElementWithComparer(comp, this, null);
             }
             return result;
         }
@@ -247,7 +247,7 @@ namespace NORMETO.TeltaLin.SDK.Strategies
             }
             else
             {
-                result = PackageComparers.aad(this, obj, comp, null);
+                result = PackageComparers.Time2TargetRiskElementEqualsWithComparer(this, obj, comp, null);
             }
             return result;
         }
@@ -268,8 +268,8 @@ namespace NORMETO.TeltaLin.SDK.Strategies
                 double num2 = obj.StartValueStorage;
                 // num != num is true only for NaN. So two records whose StartValue are both NaN
                 // count as equal here, where NaN == NaN alone would be false. The remaining fields
-                // are then checked by aae.
-                result = (((num != num && num2 != num2) || num == num2) && PackageComparers.aae(this, obj, null));
+                // are then checked by Time2TargetRiskElementEquals.
+                result = (((num != num && num2 != num2) || num == num2) && PackageComparers.Time2TargetRiskElementEquals(this, obj, null));
             }
             return result;
         }
