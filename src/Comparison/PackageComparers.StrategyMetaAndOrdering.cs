@@ -285,12 +285,12 @@ internal static partial class PackageComparers
     }
 
     internal static int CompareStrategyLabels(NORMETO.TeltaLin.SDK.Strategies.StrategyPkg_v1 @this,
-        NORMETO.TeltaLin.SDK.Strategies.StrategyPkg_v1 obj, int num4, Unit unitVar)
+        NORMETO.TeltaLin.SDK.Strategies.StrategyPkg_v1 obj, int n, Unit unitVar)
     {
-        // A positive num4 short-circuits the comparison. From CompareStrategyConstraints it is
+        // A positive n short-circuits the comparison. From CompareStrategyConstraints it is
         // always zero.
-        if (num4 > 0)
-            return num4;
+        if (n > 0)
+            return n;
         // Option values compare with None before any Some, and Some values compare by their
         // contents.
         int num1 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, @this.pr, obj.pr);
@@ -378,11 +378,11 @@ internal static partial class PackageComparers
     /// pw, px, py, pz). Moving a step changes how lists of strategies sort.
     /// </summary>
     internal static int CompareStrategyDetails(NORMETO.TeltaLin.SDK.Strategies.StrategyPkg_v1 @this,
-        NORMETO.TeltaLin.SDK.Strategies.StrategyPkg_v1 obj, int num4, Unit unitVar)
+        NORMETO.TeltaLin.SDK.Strategies.StrategyPkg_v1 obj, int n, Unit unitVar)
     {
-        // A positive num4 passed by the caller is returned unchanged, and no field is looked at.
-        if (num4 > 0)
-            return num4;
+        // A positive n passed by the caller is returned unchanged, and no field is looked at.
+        if (n > 0)
+            return n;
         // Ordinal comparison does not depend on culture. A null pj sorts before any non-null
         // string.
         int num1 = string.CompareOrdinal(@this.pj, obj.pj);
@@ -442,13 +442,13 @@ internal static partial class PackageComparers
     }
 
     /// <summary>
-    /// This mirrors CompareStrategyLabels with the supplied comparer. A positive num4 returns
+    /// This mirrors CompareStrategyLabels with the supplied comparer. A positive n returns
     /// immediately.
     /// </summary>
-    internal static int CompareStrategyLabelsWithComparer(System.Collections.IComparer comp, NORMETO.TeltaLin.SDK.Strategies.StrategyPkg_v1 @this, NORMETO.TeltaLin.SDK.Strategies.StrategyPkg_v1 objTemp, int num4, Unit unitVar)
+    internal static int CompareStrategyLabelsWithComparer(System.Collections.IComparer comp, NORMETO.TeltaLin.SDK.Strategies.StrategyPkg_v1 @this, NORMETO.TeltaLin.SDK.Strategies.StrategyPkg_v1 objTemp, int n, Unit unitVar)
     {
-        if (num4 > 0)
-            return num4;
+        if (n > 0)
+            return n;
         int num1 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.pr, objTemp.pr);
         if (num1 < 0)
             return num1;
@@ -529,10 +529,10 @@ internal static partial class PackageComparers
     /// This mirrors CompareStrategyDetails, with every generic step using comp so that a custom
     /// comparer reaches nested values. The pj step is still ordinal and does not use comp.
     /// </summary>
-    internal static int CompareStrategyDetailsWithComparer(System.Collections.IComparer comp, NORMETO.TeltaLin.SDK.Strategies.StrategyPkg_v1 @this, NORMETO.TeltaLin.SDK.Strategies.StrategyPkg_v1 objTemp, int num4, Unit unitVar)
+    internal static int CompareStrategyDetailsWithComparer(System.Collections.IComparer comp, NORMETO.TeltaLin.SDK.Strategies.StrategyPkg_v1 @this, NORMETO.TeltaLin.SDK.Strategies.StrategyPkg_v1 objTemp, int n, Unit unitVar)
     {
-        if (num4 > 0)
-            return num4;
+        if (n > 0)
+            return n;
         int num1 = string.CompareOrdinal(@this.pj, objTemp.pj);
         if (num1 < 0)
             return num1;
