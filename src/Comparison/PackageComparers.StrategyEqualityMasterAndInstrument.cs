@@ -43,7 +43,7 @@ namespace Comparison
             hash = -1640531527 + LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<Parameters_v1>>(comp, @this.pk) + ((hash << 6) + (hash >> 2));
             // pj is hashed with its own GetHashCode rather than through comp. A null pj
             // contributes 0 instead of throwing, and comp's rules do not reach this field.
-            hash = -1640531527 + (((object)@this.pj == null) ? 0 : @this.pj.GetHashCode()) + ((hash << 6) + (hash >> 2));
+            hash = -1640531527 + ((@this.pj == null) ? 0 : @this.pj.GetHashCode()) + ((hash << 6) + (hash >> 2));
             hash = -1640531527 + LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comp, @this.pi) + ((hash << 6) + (hash >> 2));
             // Values that are equal under StrategyPkgEqualsWithComparer with the same comp must
             // produce the same hash here. Any field added to or removed from the equality checks
@@ -528,7 +528,6 @@ namespace Comparison
         internal static int CompareMasterPkgTailWithComparer(IComparer comp, MasterPkg_v1 @this, MasterPkg_v1 objTemp, Unit unitVar)
         {
             int result;
-            IComparer comparer = comp;
             bool thisFlag = @this.qf;
             bool objFlag = objTemp.qf;
             int flagCompare;
@@ -560,7 +559,7 @@ namespace Comparison
                 }
                 else
                 {
-                    int textCompare = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comparer, @this.qh, objTemp.qh);
+                    int textCompare = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.qh, objTemp.qh);
                     if (textCompare < 0)
                     {
                         return textCompare;
@@ -571,7 +570,7 @@ namespace Comparison
                     }
                     else
                     {
-                        int valueCompare = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(comparer, @this.qi, objTemp.qi);
+                        int valueCompare = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(comp, @this.qi, objTemp.qi);
                         if (valueCompare < 0)
                         {
                             return valueCompare;
@@ -582,7 +581,7 @@ namespace Comparison
                         }
                         else
                         {
-                            return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<FSharpList<InstructionPkg>>>(comparer, @this.qj, objTemp.qj);
+                            return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<FSharpList<InstructionPkg>>>(comp, @this.qj, objTemp.qj);
                         }
                     }
                 }

@@ -478,7 +478,6 @@ internal static partial class PackageComparers
     /// </summary>
     internal static int CompareStrategyConstraintsWithComparer(System.Collections.IComparer comp, NORMETO.TeltaLin.SDK.Strategies.StrategyPkg_v1 @this, NORMETO.TeltaLin.SDK.Strategies.StrategyPkg_v1 objTemp, Unit unitVar)
     {
-        IComparer comp1 = comp;
         double localValue1 = @this.pn;
         double second1 = objTemp.pn;
         int index1;
@@ -490,12 +489,11 @@ internal static partial class PackageComparers
         else if (localValue1 == second1)
             index1 = 0;
         else
-            index1 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comp1, localValue1, second1);
+            index1 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comp, localValue1, second1);
         if (index1 < 0)
             return index1;
         if (index1 > 0)
             return index1;
-        IComparer comp2 = comp;
         double localValue2 = @this.po;
         double second2 = objTemp.po;
         int index2;
@@ -506,7 +504,7 @@ internal static partial class PackageComparers
         else if (localValue2 == second2)
             index2 = 0;
         else
-            index2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comp2, localValue2, second2);
+            index2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comp, localValue2, second2);
         if (index2 < 0)
             return index2;
         if (index2 > 0)

@@ -296,42 +296,32 @@ namespace Comparison
             var c = 0;
             // The constant is added at every step, not only once. The additions wrap around on int
             // overflow under C#'s default unchecked arithmetic, so large values do not throw.
-            var a_ = -1640531527;
             var f = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.mk);
-            var i = f;
             // On the first step c is 0, so j is 0 and only the constant and mk's hash go into the
             // result.
             var j = ((c<<6) + (c>>2));
-            c = a_ + i + j;
-            var _arg1 = -1640531527;
+            c = -1640531527 + f + j;
             var p = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.mj);
             var s = ((c<<6) + (c>>2));
-            c = _arg1 + p + s;
-            var _arg2 = -1640531527;
+            c = -1640531527 + p + s;
             var t = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.mi);
             var u = ((c<<6) + (c>>2));
-            c = _arg2 + t + u;
-            var _arg3 = -1640531527;
+            c = -1640531527 + t + u;
             var v = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.mh);
             var w = ((c<<6) + (c>>2));
-            c = _arg3 + v + w;
-            var _arg4 = -1640531527;
+            c = -1640531527 + v + w;
             var aa = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.mg);
             var ab = ((c<<6) + (c>>2));
-            c = _arg4 + aa + ab;
-            var _arg5 = -1640531527;
+            c = -1640531527 + aa + ab;
             var ac = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.mf);
             var ad = ((c<<6) + (c>>2));
-            c = _arg5 + ac + ad;
-            var _arg6 = -1640531527;
+            c = -1640531527 + ac + ad;
             var ae = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.me);
             var af = ((c<<6) + (c>>2));
-            c = _arg6 + ae + af;
-            var _arg7 = -1640531527;
+            c = -1640531527 + ae + af;
             var ag = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.md);
             var ah = ((c<<6) + (c>>2));
-            c = _arg7 + ag + ah;
-            var _arg8 = -1640531527;
+            c = -1640531527 + ag + ah;
             // mc is hashed with string.GetHashCode and not through comp, so the supplied comparer
             // has no effect on this field.
             var ai = @this.mc;
@@ -343,15 +333,13 @@ namespace Comparison
             else {
                 aj = 0;
             }
-            var ak = aj;
             var al = ((c<<6) + (c>>2));
-            c = _arg8 + ak + al;
-            var _arg9 = -1640531527;
+            c = -1640531527 + aj + al;
             // mb is folded in last. Its hash enters after all the other fields have already been
             // mixed.
             var am = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.mb);
             var an = ((c<<6) + (c>>2));
-            c = _arg9 + am + an;
+            c = -1640531527 + am + an;
             return c;
         }
 
@@ -460,7 +448,6 @@ namespace Comparison
         /// the result.
         /// </summary>
         internal static int CompareGroupConstraints(GroupConstraint @this, GroupConstraint obj, Microsoft.FSharp.Core.Unit unitVar) {
-            var c = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
             int z;
             var x = @this.ml;
             var y = obj.ml;
@@ -624,7 +611,6 @@ namespace Comparison
         /// to 0 and 1, so false sorts before true. The first field that differs decides the result.
         /// </summary>
         internal static int CompareParameterFlags(Parameters @this, Parameters obj, Microsoft.FSharp.Core.Unit unitVar) {
-            var c = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
             var d = @this.mr;
             var e = obj.mr;
             int af;
@@ -645,7 +631,6 @@ namespace Comparison
                     return f;
                 }
                 else {
-                    var g = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
                     var h = @this.ms;
                     var i = obj.ms;
                     int ae;
@@ -664,7 +649,6 @@ namespace Comparison
                             return j;
                         }
                         else {
-                            var k = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
                             int ad;
                             var l = @this.mt;
                             var m = obj.mt;
@@ -685,7 +669,6 @@ namespace Comparison
                                     return n;
                                 }
                                 else {
-                                    var o = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
                                     var p = @this.mu;
                                     var q = obj.mu;
                                     if ((p ? 1 : 0) < (q ? 1 : 0)) {
@@ -777,7 +760,6 @@ namespace Comparison
                             return j;
                         }
                         else {
-                            var k = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
                             int ad;
                             var l = @this.mq;
                             var m = obj.mq;
@@ -1044,7 +1026,6 @@ namespace Comparison
         /// generic comparer only when their values are unordered, as with NaN.
         /// </summary>
         internal static int CompareParameterV1Numbers(Parameters_v1 @this, Parameters_v1 obj, Microsoft.FSharp.Core.Unit unitVar) {
-            var c = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
             int z;
             var x = @this.nc;
             var y = obj.nc;
@@ -1122,7 +1103,6 @@ namespace Comparison
         /// CompareParameterV1Numbers. false sorts before true.
         /// </summary>
         internal static int CompareParameterV1(Parameters_v1 @this, Parameters_v1 obj, Microsoft.FSharp.Core.Unit unitVar) {
-            var c = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
             var d = @this.mz;
             var e = obj.mz;
             int af;
@@ -1141,7 +1121,6 @@ namespace Comparison
                     return f;
                 }
                 else {
-                    var g = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
                     int ad;
                     var h = @this.na;
                     var i = obj.na;
@@ -1160,7 +1139,6 @@ namespace Comparison
                             return j;
                         }
                         else {
-                            var k = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
                             var l = @this.nb;
                             var m = obj.nb;
                             int ae;
@@ -1225,7 +1203,6 @@ namespace Comparison
                     return f;
                 }
                 else {
-                    var g = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
                     int aa;
                     var h = @this.mx;
                     var i = obj.mx;
@@ -1244,7 +1221,6 @@ namespace Comparison
                             return j;
                         }
                         else {
-                            var k = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
                             var l = @this.my;
                             var m = obj.my;
                             int af;
