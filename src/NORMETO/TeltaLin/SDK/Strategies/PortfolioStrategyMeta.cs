@@ -165,14 +165,12 @@ namespace NORMETO.TeltaLin.SDK.Strategies
             {
                 if (obj != null)
                 {
-                    int num;
-                    IComparer genericComparer = LanguagePrimitives.GenericComparer;
                     int num2 = this.strategyId;
                     int num3 = obj.strategyId;
                     // IDs are compared first, so ordering is primarily by ID. For example, 3
                     // against 7 gives -1 and returns at once without looking at the other fields.
-                    int num4 = (num2 < num3) ? -1 : ((num2 > num3) ? 1 : 0);
-                    if ((num = num4) < 0)
+                    int num = (num2 < num3) ? -1 : ((num2 > num3) ? 1 : 0);
+                    if (num < 0)
                     {
                         return num;
                     }
@@ -204,13 +202,12 @@ namespace NORMETO.TeltaLin.SDK.Strategies
             PortfolioStrategyMeta portfolioStrategyMeta = (PortfolioStrategyMeta) obj;
             if (this != null)
             {
-                if (((PortfolioStrategyMeta) obj) != null)
+                if (portfolioStrategyMeta != null)
                 {
-                    int num;
                     int num2 = this.strategyId;
                     int num3 = portfolioStrategyMeta.strategyId;
-                    int num4 = (num2 < num3) ? -1 : ((num2 > num3) ? 1 : 0);
-                    if ((num = num4) < 0)
+                    int num = (num2 < num3) ? -1 : ((num2 > num3) ? 1 : 0);
+                    if (num < 0)
                     {
                         return num;
                     }
@@ -218,7 +215,7 @@ namespace NORMETO.TeltaLin.SDK.Strategies
                 }
                 return 1;
             }
-            if (((PortfolioStrategyMeta) obj) != null)
+            if (portfolioStrategyMeta != null)
             {
                 return -1;
             }

@@ -132,7 +132,6 @@ namespace NORMETO.TeltaLin.SDK.Strategies
         public Int32 CompareTo(Time2TargetRiskElement obj)
         {
             Int32 num;
-            Int32 num2;
             if (this == null)
             {
                 num = obj == null ? 0 : -1;
@@ -165,10 +164,9 @@ namespace NORMETO.TeltaLin.SDK.Strategies
                     // false. The generic comparer decides the order in that case.
                     num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(genericComparer, num4, num5);
                 }
-                num2 = num3;
                 // A negative StartValue result is final. Zero or positive is handed on to
                 // PackageComparers.CompareTime2TargetRiskElement together with that result.
-                num = num2 < 0 ? num2 : PackageComparers.CompareTime2TargetRiskElement(this, obj, num2, null);
+                num = num3 < 0 ? num3 : PackageComparers.CompareTime2TargetRiskElement(this, obj, num3, null);
             }
             return num;
         }
@@ -184,9 +182,9 @@ namespace NORMETO.TeltaLin.SDK.Strategies
             Int32 num;
             if (this == null)
             {
-                num = ((Time2TargetRiskElement)obj == null) ? 0 : -1;
+                num = (time2TargetRiskElement == null) ? 0 : -1;
             }
-            else if ((Time2TargetRiskElement)obj == null)
+            else if (time2TargetRiskElement == null)
             {
                 num = 1;
             }
@@ -213,10 +211,9 @@ namespace NORMETO.TeltaLin.SDK.Strategies
                     // here.
                     num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comp, num2, num3);
                 }
-                int num5 = num4;
                 // Only a negative result returns early, the same rule as in
                 // CompareTo(Time2TargetRiskElement).
-                num = num5 < 0 ? num5 : PackageComparers.CompareTime2TargetRiskElementWithComparer(comp, this, time2TargetRiskElement, num5, null);
+                num = num4 < 0 ? num4 : PackageComparers.CompareTime2TargetRiskElementWithComparer(comp, this, time2TargetRiskElement, num4, null);
             }
             return num;
         }
