@@ -458,13 +458,12 @@ namespace Comparison
             else {
                 z = (x > y ? 1 : 0);
             }
-            var d = z;
-            if (d < 0) {
-                return d;
+            if (z < 0) {
+                return z;
             }
             else {
-                if (d > 0) {
-                    return d;
+                if (z > 0) {
+                    return z;
                 }
                 else {
                     var e = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
@@ -491,13 +490,12 @@ namespace Comparison
                             }
                         }
                     }
-                    var f = aa;
-                    if (f < 0) {
-                        return f;
+                    if (aa < 0) {
+                        return aa;
                     }
                     else {
-                        if (f > 0) {
-                            return f;
+                        if (aa > 0) {
+                            return aa;
                         }
                         else {
                             var g = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
@@ -541,13 +539,12 @@ namespace Comparison
             else {
                 z = (a > b ? 1 : 0);
             }
-            var c = z;
-            if (c < 0) {
-                return c;
+            if (z < 0) {
+                return z;
             }
             else {
-                if (c > 0) {
-                    return c;
+                if (z > 0) {
+                    return z;
                 }
                 else {
                     int aa;
@@ -571,13 +568,12 @@ namespace Comparison
                             }
                         }
                     }
-                    var f = aa;
-                    if (f < 0) {
-                        return f;
+                    if (aa < 0) {
+                        return aa;
                     }
                     else {
-                        if (f > 0) {
-                            return f;
+                        if (aa > 0) {
+                            return aa;
                         }
                         else {
                             var g = @this.mn;
@@ -622,13 +618,12 @@ namespace Comparison
             else {
                 af = ((d ? 1 : 0) > (e ? 1 : 0) ? 1 : 0);
             }
-            var f = af;
-            if (f < 0) {
-                return f;
+            if (af < 0) {
+                return af;
             }
             else {
-                if (f > 0) {
-                    return f;
+                if (af > 0) {
+                    return af;
                 }
                 else {
                     var h = @this.ms;
@@ -640,13 +635,12 @@ namespace Comparison
                     else {
                         ae = ((h ? 1 : 0) > (i ? 1 : 0) ? 1 : 0);
                     }
-                    var j = ae;
-                    if (j < 0) {
-                        return j;
+                    if (ae < 0) {
+                        return ae;
                     }
                     else {
-                        if (j > 0) {
-                            return j;
+                        if (ae > 0) {
+                            return ae;
                         }
                         else {
                             int ad;
@@ -660,13 +654,12 @@ namespace Comparison
                             else {
                                 ad = (l > m ? 1 : 0);
                             }
-                            var n = ad;
-                            if (n < 0) {
-                                return n;
+                            if (ad < 0) {
+                                return ad;
                             }
                             else {
-                                if (n > 0) {
-                                    return n;
+                                if (ad > 0) {
+                                    return ad;
                                 }
                                 else {
                                     var p = @this.mu;
@@ -720,13 +713,12 @@ namespace Comparison
                     }
                 }
             }
-            var f = z;
-            if (f < 0) {
-                return f;
+            if (z < 0) {
+                return z;
             }
             else {
-                if (f > 0) {
-                    return f;
+                if (z > 0) {
+                    return z;
                 }
                 else {
                     var g = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
@@ -751,13 +743,12 @@ namespace Comparison
                             }
                         }
                     }
-                    var j = aa;
-                    if (j < 0) {
-                        return j;
+                    if (aa < 0) {
+                        return aa;
                     }
                     else {
-                        if (j > 0) {
-                            return j;
+                        if (aa > 0) {
+                            return aa;
                         }
                         else {
                             int ad;
@@ -769,13 +760,12 @@ namespace Comparison
                             else {
                                 ad = (l > m ? 1 : 0);
                             }
-                            var n = ad;
-                            if (n < 0) {
-                                return n;
+                            if (ad < 0) {
+                                return ad;
                             }
                             else {
-                                if (n > 0) {
-                                    return n;
+                                if (ad > 0) {
+                                    return ad;
                                 }
                                 else {
                                     // mo, mp and mq are all equal, so the flag and mt fields
@@ -804,13 +794,12 @@ namespace Comparison
             else {
                 af = ((c ? 1 : 0) > (d ? 1 : 0) ? 1 : 0);
             }
-            var e = af;
-            if (e < 0) {
-                return e;
+            if (af < 0) {
+                return af;
             }
             else {
-                if (e > 0) {
-                    return e;
+                if (af > 0) {
+                    return af;
                 }
                 else {
                     var f = @this.ms;
@@ -822,13 +811,12 @@ namespace Comparison
                     else {
                         ae = ((f ? 1 : 0) > (g ? 1 : 0) ? 1 : 0);
                     }
-                    var h = ae;
-                    if (h < 0) {
-                        return h;
+                    if (ae < 0) {
+                        return ae;
                     }
                     else {
-                        if (h > 0) {
-                            return h;
+                        if (ae > 0) {
+                            return ae;
                         }
                         else {
                             int ad;
@@ -840,13 +828,12 @@ namespace Comparison
                             else {
                                 ad = (i > j ? 1 : 0);
                             }
-                            var k = ad;
-                            if (k < 0) {
-                                return k;
+                            if (ad < 0) {
+                                return ad;
                             }
                             else {
-                                if (k > 0) {
-                                    return k;
+                                if (ad > 0) {
+                                    return ad;
                                 }
                                 else {
                                     var l = @this.mu;
@@ -896,13 +883,12 @@ namespace Comparison
                     }
                 }
             }
-            var e = z;
-            if (e < 0) {
-                return e;
+            if (z < 0) {
+                return z;
             }
             else {
-                if (e > 0) {
-                    return e;
+                if (z > 0) {
+                    return z;
                 }
                 else {
                     int aa;
@@ -924,13 +910,12 @@ namespace Comparison
                             }
                         }
                     }
-                    var h = aa;
-                    if (h < 0) {
-                        return h;
+                    if (aa < 0) {
+                        return aa;
                     }
                     else {
-                        if (h > 0) {
-                            return h;
+                        if (aa > 0) {
+                            return aa;
                         }
                         else {
                             var i = @this.mq;
@@ -942,13 +927,12 @@ namespace Comparison
                             else {
                                 ab = (i > j ? 1 : 0);
                             }
-                            var k = ab;
-                            if (k < 0) {
-                                return k;
+                            if (ab < 0) {
+                                return ab;
                             }
                             else {
-                                if (k > 0) {
-                                    return k;
+                                if (ab > 0) {
+                                    return ab;
                                 }
                                 else {
                                     return CompareParameterFlagsWithTemp(@this, objTemp, null);
@@ -1035,13 +1019,12 @@ namespace Comparison
             else {
                 z = (x > y ? 1 : 0);
             }
-            var d = z;
-            if (d < 0) {
-                return d;
+            if (z < 0) {
+                return z;
             }
             else {
-                if (d > 0) {
-                    return d;
+                if (z > 0) {
+                    return z;
                 }
                 else {
                     var e = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
@@ -1064,13 +1047,12 @@ namespace Comparison
                             }
                         }
                     }
-                    var f = aa;
-                    if (f < 0) {
-                        return f;
+                    if (aa < 0) {
+                        return aa;
                     }
                     else {
-                        if (f > 0) {
-                            return f;
+                        if (aa > 0) {
+                            return aa;
                         }
                         else {
                             var g = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
@@ -1112,13 +1094,12 @@ namespace Comparison
             else {
                 af = ((d ? 1 : 0) > (e ? 1 : 0) ? 1 : 0);
             }
-            var f = af;
-            if (f < 0) {
-                return f;
+            if (af < 0) {
+                return af;
             }
             else {
-                if (f > 0) {
-                    return f;
+                if (af > 0) {
+                    return af;
                 }
                 else {
                     int ad;
@@ -1130,13 +1111,12 @@ namespace Comparison
                     else {
                         ad = (h > i ? 1 : 0);
                     }
-                    var j = ad;
-                    if (j < 0) {
-                        return j;
+                    if (ad < 0) {
+                        return ad;
                     }
                     else {
-                        if (j > 0) {
-                            return j;
+                        if (ad > 0) {
+                            return ad;
                         }
                         else {
                             var l = @this.nb;
@@ -1148,13 +1128,12 @@ namespace Comparison
                             else {
                                 ae = ((l ? 1 : 0) > (m ? 1 : 0) ? 1 : 0);
                             }
-                            var n = ae;
-                            if (n < 0) {
-                                return n;
+                            if (ae < 0) {
+                                return ae;
                             }
                             else {
-                                if (n > 0) {
-                                    return n;
+                                if (ae > 0) {
+                                    return ae;
                                 }
                                 else {
                                     return CompareParameterV1Numbers(@this, obj, null);
@@ -1194,13 +1173,12 @@ namespace Comparison
                     }
                 }
             }
-            var f = z;
-            if (f < 0) {
-                return f;
+            if (z < 0) {
+                return z;
             }
             else {
-                if (f > 0) {
-                    return f;
+                if (z > 0) {
+                    return z;
                 }
                 else {
                     int aa;
@@ -1212,13 +1190,12 @@ namespace Comparison
                     else {
                         aa = (h > i ? 1 : 0);
                     }
-                    var j = aa;
-                    if (j < 0) {
-                        return j;
+                    if (aa < 0) {
+                        return aa;
                     }
                     else {
-                        if (j > 0) {
-                            return j;
+                        if (aa > 0) {
+                            return aa;
                         }
                         else {
                             var l = @this.my;
@@ -1230,13 +1207,12 @@ namespace Comparison
                             else {
                                 af = ((l ? 1 : 0) > (m ? 1 : 0) ? 1 : 0);
                             }
-                            var n = af;
-                            if (n < 0) {
-                                return n;
+                            if (af < 0) {
+                                return af;
                             }
                             else {
-                                if (n > 0) {
-                                    return n;
+                                if (af > 0) {
+                                    return af;
                                 }
                                 else {
                                     // mw, mx and my are all equal, so the comparison continues
