@@ -366,7 +366,6 @@ namespace Comparison
         /// </summary>
         internal static int CompareMasterPkgTail(MasterPkg_v1 @this, MasterPkg_v1 obj, Unit unitVar)
         {
-            int result;
             bool thisFlag = @this.qf;
             bool objFlag = obj.qf;
             int flagCompare;
@@ -376,14 +375,13 @@ namespace Comparison
                 flagCompare = -1;
             else
                 flagCompare = (thisFlag ? 1 : 0) <= (objFlag ? 1 : 0) ? 0 : 1;
-            result = flagCompare;
-            if (result < 0)
+            if (flagCompare < 0)
             {
-                return result;
+                return flagCompare;
             }
-            else if (result > 0)
+            else if (flagCompare > 0)
             {
-                return result;
+                return flagCompare;
             }
             else
             {
@@ -456,7 +454,6 @@ namespace Comparison
             }
             else
             {
-                int amountResult;
                 IComparer comparer = LanguagePrimitives.GenericComparer;
                 int amountCompare;
                 double thisAmount = @this.qd;
@@ -483,18 +480,16 @@ namespace Comparison
                     // number.
                     amountCompare = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comparer, thisAmount, objAmount);
                 }
-                amountResult = amountCompare;
-                if (amountResult < 0)
+                if (amountCompare < 0)
                 {
-                    return amountResult;
+                    return amountCompare;
                 }
-                else if (amountResult > 0)
+                else if (amountCompare > 0)
                 {
-                    return amountResult;
+                    return amountCompare;
                 }
                 else
                 {
-                    int flagResult;
                     bool thisFlag = @this.qe;
                     bool objFlag = obj.qe;
                     int flagCompare;
@@ -503,14 +498,13 @@ namespace Comparison
                         flagCompare = -1;
                     else
                         flagCompare = (thisFlag ? 1 : 0) <= (objFlag ? 1 : 0) ? 0 : 1;
-                    flagResult = flagCompare;
-                    if (flagResult < 0)
+                    if (flagCompare < 0)
                     {
-                        return flagResult;
+                        return flagCompare;
                     }
-                    else if (flagResult > 0)
+                    else if (flagCompare > 0)
                     {
-                        return flagResult;
+                        return flagCompare;
                     }
                     else
                     {
@@ -527,7 +521,6 @@ namespace Comparison
         /// </summary>
         internal static int CompareMasterPkgTailWithComparer(IComparer comp, MasterPkg_v1 @this, MasterPkg_v1 objTemp, Unit unitVar)
         {
-            int result;
             bool thisFlag = @this.qf;
             bool objFlag = objTemp.qf;
             int flagCompare;
@@ -535,14 +528,13 @@ namespace Comparison
                 flagCompare = -1;
             else
                 flagCompare = (thisFlag ? 1 : 0) <= (objFlag ? 1 : 0) ? 0 : 1;
-            result = flagCompare;
-            if (result < 0)
+            if (flagCompare < 0)
             {
-                return result;
+                return flagCompare;
             }
-            else if (result > 0)
+            else if (flagCompare > 0)
             {
-                return result;
+                return flagCompare;
             }
             else
             {
@@ -605,7 +597,6 @@ namespace Comparison
             }
             else
             {
-                int amountResult;
                 int amountCompare;
                 double value_, objTempValue;
                 value_ = @this.qd;
@@ -628,18 +619,16 @@ namespace Comparison
                     // sorts.
                     amountCompare = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comp, value_, objTempValue);
                 }
-                amountResult = amountCompare;
-                if (amountResult < 0)
+                if (amountCompare < 0)
                 {
-                    return amountResult;
+                    return amountCompare;
                 }
-                else if (amountResult > 0)
+                else if (amountCompare > 0)
                 {
-                    return amountResult;
+                    return amountCompare;
                 }
                 else
                 {
-                    int flagResult;
                     bool thisFlag = @this.qe;
                     bool objFlag = objTemp.qe;
                     int flagCompare;
@@ -647,14 +636,13 @@ namespace Comparison
                         flagCompare = -1;
                     else
                         flagCompare = (thisFlag ? 1 : 0) <= (objFlag ? 1 : 0) ? 0 : 1;
-                    flagResult = flagCompare;
-                    if (flagResult < 0)
+                    if (flagCompare < 0)
                     {
-                        return flagResult;
+                        return flagCompare;
                     }
-                    else if (flagResult > 0)
+                    else if (flagCompare > 0)
                     {
-                        return flagResult;
+                        return flagCompare;
                     }
                     else
                     {
@@ -820,7 +808,6 @@ namespace Comparison
         /// </summary>
         internal static int CompareInstrumentPkg(InstrumentPkg_v06 @this, InstrumentPkg_v06 obj, Unit unitVar)
         {
-            int result;
             IComparer comparer = LanguagePrimitives.GenericComparer;
             int firstCompare;
             double thisFirst = @this.ql;
@@ -845,18 +832,16 @@ namespace Comparison
                 // NaN's place so the order stays total.
                 firstCompare = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comparer, thisFirst, objFirst);
             }
-            result = firstCompare;
-            if (result < 0)
+            if (firstCompare < 0)
             {
-                return result;
+                return firstCompare;
             }
-            else if (result > 0)
+            else if (firstCompare > 0)
             {
-                return result;
+                return firstCompare;
             }
             else
             {
-                int secondResult;
                 IComparer secondComparer = LanguagePrimitives.GenericComparer;
                 int secondCompare;
                 double thisSecond = @this.qm;
@@ -878,14 +863,13 @@ namespace Comparison
                     // Same NaN fallback for qm.
                     secondCompare = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(secondComparer, thisSecond, objSecond);
                 }
-                secondResult = secondCompare;
-                if (secondResult < 0)
+                if (secondCompare < 0)
                 {
-                    return secondResult;
+                    return secondCompare;
                 }
-                else if (secondResult > 0)
+                else if (secondCompare > 0)
                 {
-                    return secondResult;
+                    return secondCompare;
                 }
                 else
                 {
@@ -902,7 +886,6 @@ namespace Comparison
         /// </summary>
         internal static int CompareInstrumentPkgWithComparer(IComparer comp, InstrumentPkg_v06 @this, InstrumentPkg_v06 objTemp, Unit unitVar)
         {
-            int result;
             int firstCompare;
             double thisFirst = @this.ql;
             double objFirst = objTemp.ql;
@@ -922,18 +905,16 @@ namespace Comparison
             {
                 firstCompare = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comp, thisFirst, objFirst);
             }
-            result = firstCompare;
-            if (result < 0)
+            if (firstCompare < 0)
             {
-                return result;
+                return firstCompare;
             }
-            else if (result > 0)
+            else if (firstCompare > 0)
             {
-                return result;
+                return firstCompare;
             }
             else
             {
-                int secondResult;
                 int secondCompare;
                 double thisSecond = @this.qm;
                 double objSecond = objTemp.qm;
@@ -953,14 +934,13 @@ namespace Comparison
                 {
                     secondCompare = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comp, thisSecond, objSecond);
                 }
-                secondResult = secondCompare;
-                if (secondResult < 0)
+                if (secondCompare < 0)
                 {
-                    return secondResult;
+                    return secondCompare;
                 }
-                else if (secondResult > 0)
+                else if (secondCompare > 0)
                 {
-                    return secondResult;
+                    return secondCompare;
                 }
                 else
                 {
